@@ -1,4 +1,6 @@
+using System.Drawing;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using CamDry.Forms;
 using VideoOS.Platform;
@@ -32,6 +34,36 @@ namespace Tests
             ok.PerformClick();
             Application.DoEvents();
             Assert.True(display.IsDisposed);
+        }
+
+        [Fact]
+        public void OpensWithBottomRightAtCursorAndClosesWhenAnotherFormIsActivated()
+        {
+            Cursor.Position = new Point(700, 500);
+            InfoDisplay display = new InfoDisplay(ClientControl.Instance);
+
+            Form main = new Form();
+            main.Show();
+            display.Display("Camera dried");
+            display.Activate();
+            Pump(() => Form.ActiveForm == display);
+            Assert.Equal(new Point(700, 500), new Point(display.Right, display.Bottom));
+            main.Activate();
+            Pump(() => display.IsDisposed);
+            Assert.True(display.IsDisposed);
+            main.Close();
+        }
+
+        /// <summary>
+        /// Handles the window system's messages until the condition holds, for two seconds at most.
+        /// </summary>
+        static void Pump(System.Func<bool> until)
+        {
+            for (int i = 0; i < 100 && !until(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
         }
     }
 }

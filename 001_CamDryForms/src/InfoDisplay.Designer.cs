@@ -67,6 +67,7 @@ namespace CamDry.Forms
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
 			this.Name = "InfoDisplay";
 			this.Text = "EnterSettings";
+			this.Deactivate += new System.EventHandler(this.EnterSettings_Deactivate);
 			this.ResumeLayout(false);
 
 		}

@@ -33,9 +33,6 @@ namespace CamDry.Forms
             AcceptButton = okButton;
             Location = new Point(Cursor.Position.X - Width, Cursor.Position.Y - Height);
             AutoSize = true;
-            // The last StartPosition assignment decides where the form appears when shown, so the
-            // popup opens centred on screen.
-            StartPosition = FormStartPosition.CenterScreen;
 
             //Set all the colors to fit the current theme
             ForeColor = theme.TextColor;
@@ -59,7 +56,7 @@ namespace CamDry.Forms
         {
             enterLabel.Text = text;
             // Show is non-modal, so this returns at once and the popup stays open until OK closes
-            // it.
+            // it or it loses focus.
             Show();
         }
 
