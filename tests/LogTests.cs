@@ -15,8 +15,6 @@ namespace Tests
     /// </summary>
     public class LogTests
     {
-        const string Key = "SOFTWARE\\Axis Communications\\";
-
         [Fact]
         public void InitFromRegistryKeyFiltersRollsAndFailsOnWrongType()
         {
@@ -28,7 +26,7 @@ namespace Tests
             Assert.True(Log.Init("Missing", "NoSuchApp"));
             Log.Error("dropped");
 
-            RegistryKey rk = Registry.LocalMachine.CreateSubKey(Key + "TestApp");
+            RegistryKey rk = Registry.LocalMachine.CreateSubKey("SOFTWARE\\Axis Communications\\TestApp");
             rk.SetValue("logPath", logPath);
             rk.SetValue("FileSizeKB", "1");
             rk.SetValue("NbrFiles", 2);
