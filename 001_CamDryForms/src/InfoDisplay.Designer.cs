@@ -67,7 +67,7 @@ namespace CamDry.Forms
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
 			this.Name = "InfoDisplay";
 			this.Text = "EnterSettings";
-			this.Deactivate += new System.EventHandler(this.EnterSettings_Deactivate);
+			this.Deactivate += new System.EventHandler(this.InfoDisplay_Deactivate);
 			this.ResumeLayout(false);
 
 		}

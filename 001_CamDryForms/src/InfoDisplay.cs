@@ -91,7 +91,7 @@ namespace CamDry.Forms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void EnterSettings_Deactivate(object sender, EventArgs e)
+        private void InfoDisplay_Deactivate(object sender, EventArgs e)
         {
             OkButton_Click(sender, e);
         }
